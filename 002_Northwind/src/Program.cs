@@ -1,4 +1,6 @@
-using Northwind.Data;
+using Northwind.Data.Entity;
+using System.Data.Common;
+using System.Data.SQLite.EF6;
 using System.Linq;
 
 namespace Northwind
@@ -7,8 +9,9 @@ namespace Northwind
     {
         static void Main(string[] args)
         {
+            DbProviderFactories.RegisterFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
             // using disposes the context even if First() throws.
-            using (var context = new DataContext())
+            using (var context = new NorthwindContainer())
             {
                 // First() throws if Employees is empty; the result is never used.
                 var firstEmployee = context.Employees.First();
