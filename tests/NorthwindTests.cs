@@ -1,8 +1,10 @@
 using Northwind.Data.Entity;
 using System;
+using System.Data;
 using System.Data.Common;
 using System.Data.SQLite.EF6;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Xunit;
@@ -35,6 +37,31 @@ namespace Northwind.Tests
                 context.SaveChanges();
             }
             run();
+        }
+
+        [Fact]
+        public void EmployeesAreAddedAndEdited()
+        {
+            using (var context = new NorthwindContainer())
+            {
+                var nancy = Employee.CreateEmployee(1, "Nancy", "Davolio", "nancy@example.com");
+                context.AddToEmployees(nancy);
+                context.AddToEmployees(Employee.CreateEmployee(2, "Andrew", "Fuller", "andrew@example.com"));
+                context.SaveChanges();
+                nancy.Email = "nancy.davolio@example.com";
+                context.SaveChanges();
+            }
+            using (var context = new NorthwindContainer("metadata=res://NorthwindDataEntity/;provider=System.Data.SQLite.EF6;provider connection string='Data Source=Northwind.db'"))
+            {
+                var emails = context.Employees.OrderBy(e => e.Id).Select(e => e.Email).ToArray();
+                Assert.Equal(new[] { "nancy.davolio@example.com", "andrew@example.com" }, emails);
+            }
+        }
+
+        [Fact]
+        public void AnEmptyRequiredFieldIsRefused()
+        {
+            Assert.Throws<ConstraintException>(() => Employee.CreateEmployee(1, "Nancy", "Davolio", null));
         }
     }
 }
